@@ -33,6 +33,7 @@ foreach (string setting in new[] { "Music", "Audio" })
 {
 	sprite_switch button = make<Image>().gameObject.AddComponent<sprite_switch>();
 	button.image_2 = new Sprite();
+	button.music_button = setting == "Music";
 	button.SendMessage("Start");
 	Console.Write($"{setting} button on: {button.GetComponent<Image>().sprite != null}, after its swap: ");
 	button.SendMessage(setting == "Music" ? "sprite_swap" : "sprite_swap2");

@@ -4,6 +4,7 @@ public class sprite_switch: MonoBehaviour
 {
     public Sprite image_1;
     public Sprite image_2;
+    public bool music_button;
     private UnityEngine.UI.Image image_com;
 	private SpriteRenderer spriteRenderer;
 
@@ -22,6 +23,8 @@ public class sprite_switch: MonoBehaviour
             image_com.sprite = image_1;
         }
         
+        if (music_button)
+            return;
         if (PlayerPrefs.GetString("Audio") == "yes")
         {
             image_com.sprite = image_2;

@@ -39,7 +39,6 @@ namespace UnityEngine
 	public class Sprite { }
 	public class Camera : Component { public static Camera main; }
 
-	// The sound device: records that it played.
 	public class AudioSource : Component
 	{
 		public bool isPlaying;
