@@ -12,7 +12,7 @@ public class sprite_switch: MonoBehaviour
     void Start()
     {
 
-        image_com = gameObject.GetComponent(typeof(UnityEngine.UI.Image)) as UnityEngine.UI.Image;
+        image_com = GetComponent<UnityEngine.UI.Image>();
 
         if (PlayerPrefs.GetString("Music") == "yes")
         {
