@@ -10,10 +10,10 @@ public class mission_sel_locking : MonoBehaviour
     void OnEnable()
     { 
      levels_unlocked = PlayerPrefs.GetInt("levels_unlocked");
-      int levels_c=levels_unlocked/levels_in_mission;
+      int missions_completed=levels_unlocked/levels_in_mission;
       for(int i=0;i<3;i++)
       {
-    	   if(i<=levels_c)
+    	   if(i<=missions_completed)
         { 
             mission_unlocked[i].SetActive(true);
             mission_locked[i].SetActive(false);
